@@ -34,7 +34,7 @@ namespace Reg_ContentDescriptionRecord
 		{
 			// Any parse failure, including a malformed blob, yields null instead of an exception,
 			// so callers must check for null.
-			try { return new ContentDescriptionRecord(new Blob(value.RawData)); }
+			try { return new ContentDescriptionRecord(new Blob((byte[])value.RawData)); }
 			catch { return null; }
 		}
 		/// <summary>
@@ -67,7 +67,7 @@ namespace Reg_ContentDescriptionRecord
 			// parses.
 			SHA1 sha = SHA1.Create();
 
-			return sha.ComputeHash(value.RawData);
+			return sha.ComputeHash((byte[])value.RawData);
 		}
 	}
 }
