@@ -139,7 +139,7 @@ public class ViewerTests
 			answer.Tick += (s, e) =>
 			{
 				foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
-					if (open != form) { answer.Stop(); open.DialogResult = DialogResult.Yes; }
+					if (open != form && open.Modal) { answer.Stop(); open.DialogResult = DialogResult.Yes; }
 			};
 			answer.Start();
 			Control<CheckBox>(form, "chkRenameValue").Checked = true;
