@@ -39,6 +39,19 @@ public class BlobTests
 	}
 
 	[Fact]
+	public void PaddedNestedBlobWritesBackTheSameBytes()
+	{
+		byte[] bytes = {
+			0x01, 0x50, 45, 0, 0, 0, 0, 0, 0, 0,
+			1, 0, 20, 0, 0, 0, (byte)'a',
+			0x01, 0x50, 18, 0, 0, 0, 2, 0, 0, 0, 1, 0, 1, 0, 0, 0, (byte)'c', 0x2A, 0, 0,
+			1, 0, 1, 0, 0, 0, (byte)'b', 7 };
+		Blob blob = new Blob(bytes);
+		Assert.Equal(2u, blob[0].Child.Padding);
+		Assert.Equal(bytes, blob.Serialize());
+	}
+
+	[Fact]
 	public void WrongMagicThrows()
 	{
 		Assert.Throws<BlobMagicInvalidException>(() => new Blob(new byte[] { 0x02, 0x50, 10, 0, 0, 0, 0, 0, 0, 0 }));

@@ -49,8 +49,14 @@ public class ValueHandlerTests
 
 		value.RawData = "2008-02-01T15:33:02Z";
 		Assert.Equal(new DateTime(2008, 2, 1, 15, 33, 2), date.Read());
+		Assert.Equal(DateTimeKind.Utc, date.Read().Kind);
+		date.Save(date.Read());
+		Assert.Equal("2008-02-01T15:33:02Z", value.RawData);
 		value.RawData = "2008-02-01T15:33:02+02:00";
 		Assert.Equal(new DateTime(2008, 2, 1, 13, 33, 2), date.Read());
+		Assert.Equal(DateTimeKind.Utc, date.Read().Kind);
+		date.Save(date.Read());
+		Assert.Equal("2008-02-01T13:33:02Z", value.RawData);
 		value.RawData = "2008-02-01T15:33:02-05:30";
 		Assert.Equal(new DateTime(2008, 2, 1, 21, 3, 2), date.Read());
 		value.RawData = "not a date";

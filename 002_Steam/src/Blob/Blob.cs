@@ -103,6 +103,7 @@ namespace Steam.Blob
 				size += (uint)nodeBytes.Length;
 				bw.Write(nodeBytes);
 			}
+			bw.Write(new byte[Padding]);
 
 			bw.Seek(2, SeekOrigin.Begin);
 			bw.Write(size);

@@ -46,7 +46,7 @@ namespace Steam.Registry.ValueHandlers
                 hour = int.Parse(match.Groups["hour"].Value);
                 minute = int.Parse(match.Groups["minute"].Value);
                 second = int.Parse(match.Groups["second"].Value);
-                dt = new DateTime(year, month, day, hour, minute, second);
+                dt = new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
 
                 // Check for timezone related information
                 if (match.Groups["timezone"].Success &&
