@@ -221,9 +221,9 @@ namespace Reg_ContentDescriptionRecord
                 catch
                 {
                     // Any exception while filling an application clears and disables everything on
-                    // the tab except the application selector.
+                    // the tab except the application selector; it breaks only into an attached debugger.
                     SetAllApplicationFieldsEnabled(false);
-                    Debugger.Break();
+                    if (Debugger.IsAttached) Debugger.Break();
                 }
             }
             else
