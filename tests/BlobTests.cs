@@ -34,6 +34,12 @@ public class BlobTests
 			Blob flat = new Blob(bytes, false);
 			Assert.Null(flat[0].Child);
 			Assert.Equal(Nested()[0].Child.Serialize(), flat[0].Data);
+
+			Blob keyless = new Blob();
+			keyless.Add(new BlobNode { Data = new byte[] { 9 } });
+			Blob read = new Blob(keyless.Serialize());
+			Assert.Empty(read[0].Key);
+			Assert.Equal(new byte[] { 9 }, read[0].Data);
 		}
 		finally { File.Delete(path); }
 	}

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text;
 using System.Xml;
 using Steam.Blob;
 using Steam.Registry;
@@ -99,6 +100,16 @@ public class RegistryTests
 		Assert.Equal("Steam.Registry.ValueHandlers.StringHandler", value.GetAttribute("type"));
 		Assert.Equal("C:\\Games", value.InnerText);
 		Assert.Equal("01-02-FF", doc.SelectSingleNode("/registry/key/value[@name='Data']").InnerText);
+
+		Blob values = new Blob();
+		values.Add(new BlobNode { Key = Encoding.ASCII.GetBytes("Empty"), Data = new byte[0] });
+		Blob file = new Blob();
+		file.Add(new BlobNode { Key = Encoding.ASCII.GetBytes("TopKey"), Child = new Blob { new BlobNode { Key = BitConverter.GetBytes(2u), Child = values } } });
+		doc = new XmlDocument();
+		new Registry(new MemoryStream(file.Serialize())).ToXml(doc, null);
+		value = (XmlElement)doc.SelectSingleNode("/registry/key/value[@name='Empty']");
+		Assert.Equal("0", value.GetAttribute("size"));
+		Assert.Equal("Steam.Registry.ValueHandlers.BinaryHandler", value.GetAttribute("type"));
 	}
 
 	[Fact]
@@ -110,6 +121,8 @@ public class RegistryTests
 		Assert.Equal("[TopKey]" + nl + "\"Data\"=hex:01,02,ff" + nl + nl + "[TopKey\\A]" + nl + "\"Name\"=\"C:\\\\Games\"" + nl + nl + "[TopKey\\A\\B]" + nl + "\"Count\"=dword:00000007" + nl, writer.ToString());
 
 		Registry registry = new Registry();
+		new RegistryValue("Quote", BaseRegistryValueType.String, registry.RootKey).RawData = "say \"hi\"";
+		Assert.Equal("\"Quote\"=\"say \\\"hi\\\"\"", WindowsRegistryExport.ExportValue(registry.RootKey.Values["Quote"]));
 		new RegistryValue("Long", BaseRegistryValueType.Binary, registry.RootKey).RawData = new byte[40];
 		string[] lines = WindowsRegistryExport.ExportValue(registry.RootKey.Values["Long"]).Split(new[] { nl }, StringSplitOptions.None);
 		Assert.Equal(2, lines.Length);

@@ -59,6 +59,10 @@ public class ValueHandlerTests
 		Assert.Equal("2008-02-01T13:33:02Z", value.RawData);
 		value.RawData = "2008-02-01T15:33:02-05:30";
 		Assert.Equal(new DateTime(2008, 2, 1, 21, 3, 2), date.Read());
+		value.RawData = "2008-02-01";
+		Assert.Equal(new DateTime(2008, 2, 1), date.Read());
+		value.RawData = "2008-02-01T15:33+02:00";
+		Assert.Equal(new DateTime(2008, 2, 1, 13, 33, 0), date.Read());
 		value.RawData = "not a date";
 		Assert.Equal(DateTime.MinValue, date.Read());
 	}

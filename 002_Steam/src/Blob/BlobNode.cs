@@ -165,9 +165,8 @@ namespace Steam.Blob
         /// to write out to a file.</returns>
         public byte[] Serialize()
         {
-            // A node without a key yields null; callers that write the result must allow for that.
-            if (Key == null)
-                return null;
+            // A node without a key is written with an empty key.
+            byte[] key = Key ?? new byte[0];
 
             // The 6 is only an initial capacity; the stream still grows as needed.
             using(MemoryStream ms = new MemoryStream(6))
@@ -176,10 +175,10 @@ namespace Steam.Blob
                 int totesLen = 0;
 
                 // Write down the key
-                w.Write((UInt16)Key.Length);                    // Key length
+                w.Write((UInt16)key.Length);                    // Key length
                 // Reserves four bytes for the data length, filled in once it is known.
                 w.Seek(4, SeekOrigin.Current);                  // Skip over data length for now
-                w.Write(Key);                                   // Write the key
+                w.Write(key);                                   // Write the key
 
                 // Write down the data
                 if (Recurses)

@@ -124,7 +124,8 @@ namespace Steam.Registry
 				}
 
 				System.Xml.XmlDocument pathDoc = new System.Xml.XmlDocument();
-				pathDoc.Load(pathStream);
+				using (pathStream)
+					pathDoc.Load(pathStream);
 
 				System.Xml.XmlElement pathsRoot = pathDoc.DocumentElement;
 				if (pathsRoot.Name != "specialpaths")
@@ -356,10 +357,14 @@ namespace Steam.Registry
 			if (nullCharIndex > -1)
 				_Name = _Name.Substring(0, nullCharIndex);
 
-			// An empty node keeps the Binary base type with no data, and no handler is created, so
-			// HandlerType and Handler stay null.
+			// An empty node is an empty Binary value, with the Binary handler like a new one.
 			if (node.Data.Length == 0)
+			{
+				_RawData = new byte[0];
+				HandlerType = BaseHandlerType;
+				_DefaultHandler = CreateHandler(_HandlerType, this);
 				return;
+			}
 
 			using (MemoryStream stream = new MemoryStream(node.Data))
 			{
@@ -451,10 +456,10 @@ namespace Steam.Registry
 			get { return _HandlerType; }
 			set
 			{
-				_HandlerType = value;
 				// Setting the type immediately builds a new handler. CreateHandler throws if the
-				// handler's base type does not match this value's.
-				_Handler = CreateHandler(_HandlerType, this);
+				// handler's base type does not match this value's, and then both stay as they were.
+				_Handler = CreateHandler(value, this);
+				_HandlerType = value;
 			}
 		}
 		/// <summary>

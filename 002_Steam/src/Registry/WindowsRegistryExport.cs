@@ -36,13 +36,14 @@ namespace Steam.Registry
     {
       StringBuilder sb = new StringBuilder();
 
-      // Backslashes in names are doubled, as the registry text format treats them as escapes.
-      sb.AppendFormat("\"{0}\"=", value.Name.Replace("\\", "\\\\"));
+      // Backslashes and quotes in names and strings are escaped, as the registry text format
+      // treats a backslash as an escape and a quote as the end of the text.
+      sb.AppendFormat("\"{0}\"=", value.Name.Replace("\\", "\\\\").Replace("\"", "\\\""));
 
       switch (value.BaseType)
       {
         case BaseRegistryValueType.String:
-          sb.AppendFormat("\"{0}\"", ((string)value.RawData).Replace("\\", "\\\\"));
+          sb.AppendFormat("\"{0}\"", ((string)value.RawData).Replace("\\", "\\\\").Replace("\"", "\\\""));
           break;
         case BaseRegistryValueType.DWORD:
           sb.AppendFormat("dword:{0}", ((uint)value.RawData).ToString("x8"));

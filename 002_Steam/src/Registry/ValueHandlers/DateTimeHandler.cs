@@ -28,24 +28,23 @@ namespace Steam.Registry.ValueHandlers
 		{
 			//	Some initialization below.
 			DateTime dt = DateTime.MinValue;
-			// These defaults are overwritten by the parse below and are not used for missing
-			// parts.
+			// These defaults stand for the parts that a matched value leaves out.
 			int year = 1, month = 1, day = 1, hour = 0, minute = 0, second = 0;
 
             // Try and match the DTF with the RegEx
             Match match = Regex.Match((string)value.RawData, W3C_DTF);
-            // A failed match returns DateTime.MinValue. A match without time parts makes int.Parse
-            // throw on an empty group, so only full date-times with seconds read.
+            // A failed match returns DateTime.MinValue. Parts that the value leaves out keep their
+            // defaults, so "2008-02-01" reads as midnight and "2008-02-01T15:33Z" as 15:33:00.
             if (match.Success)
             {
                 // Build DateTime from the matched data
                 // The data is in UTC time format anyways...
                 year = int.Parse(match.Groups["year"].Value);
-                month = int.Parse(match.Groups["month"].Value);
-                day = int.Parse(match.Groups["day"].Value);
-                hour = int.Parse(match.Groups["hour"].Value);
-                minute = int.Parse(match.Groups["minute"].Value);
-                second = int.Parse(match.Groups["second"].Value);
+                if (match.Groups["month"].Success) month = int.Parse(match.Groups["month"].Value);
+                if (match.Groups["day"].Success) day = int.Parse(match.Groups["day"].Value);
+                if (match.Groups["hour"].Success) hour = int.Parse(match.Groups["hour"].Value);
+                if (match.Groups["minute"].Success) minute = int.Parse(match.Groups["minute"].Value);
+                if (match.Groups["second"].Success) second = int.Parse(match.Groups["second"].Value);
                 dt = new DateTime(year, month, day, hour, minute, second, DateTimeKind.Utc);
 
                 // Check for timezone related information
