@@ -15,9 +15,8 @@ namespace Steam.Blob
             get
             {
                 // Shown in decimal, so the message reads 20481, not 0x5001.
-                ushort blobMagic = 0x5001;
                 return "Blob magic does not equal " +
-                    blobMagic.ToString();
+                    Blob.Magic.ToString();
             }
         }
     }

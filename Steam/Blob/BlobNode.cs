@@ -126,7 +126,7 @@ namespace Steam.Blob
             bool recurse)
         {
             // The layout is a 2-byte key length, then a 4-byte data length, then the key bytes.
-            descSize = (Int16)br.ReadInt16();
+            descSize = br.ReadInt16();
             dataSize = br.ReadInt32();
 
             // Negative sizes would make ReadBytes throw, so they are rejected up front as bad
@@ -136,7 +136,7 @@ namespace Steam.Blob
                     System.IO.InvalidDataException("Numeric value is too large!");
 
             // ReadBytes may return fewer bytes at end of stream without throwing.
-            Key = br.ReadBytes((int)descSize);
+            Key = br.ReadBytes(descSize);
 
             // Fewer than 10 bytes left means no room for a child blob header, so the rest is read
             // as plain data.
@@ -146,11 +146,11 @@ namespace Steam.Blob
             {
                 // Peek at the next two bytes: if they hold the blob magic,
                 // the data is a child blob, otherwise it is plain data.
-                UInt16 nxtOverhead = br.ReadUInt16();
+                UInt16 nextMagic = br.ReadUInt16();
                 // Rewinds the peek so that Blob(br) can read the magic itself.
                 br.BaseStream.Seek(-2, SeekOrigin.Current);
                 // Plain data that happens to start with 0x5001 is misread as a child blob.
-                if (nxtOverhead == 0x5001)
+                if (nextMagic == Blob.Magic)
                     Child = new Blob(br);
                 else
                     Data = br.ReadBytes(dataSize);
@@ -172,7 +172,7 @@ namespace Steam.Blob
             using(MemoryStream ms = new MemoryStream(6))
             {
                 BinaryWriter w = new BinaryWriter(ms);
-                int totesLen = 0;
+                int dataLength = 0;
 
                 // Write down the key
                 w.Write((UInt16)key.Length);                    // Key length
@@ -187,12 +187,12 @@ namespace Steam.Blob
                     byte[] c = Child.Serialize();
                     w.Write(c);
                     // A node with a child writes only the child; Data is ignored.
-                    totesLen = c.Length;
+                    dataLength = c.Length;
                 }
                 else if (Data != null)
                 {
                     w.Write(Data);
-                    totesLen = Data.Length;
+                    dataLength = Data.Length;
                 }
 
                 // Go back and write down the length of the data in the node
@@ -200,7 +200,7 @@ namespace Steam.Blob
                 w.Seek(2, SeekOrigin.Begin);
                 // Written at offset 2, just after the UInt16 key length. Node with key "ab" and 3
                 // data bytes: 02 00, 03 00 00 00, then 5 bytes.
-                w.Write(totesLen);
+                w.Write(dataLength);
 
                 // Return the entire node
                 return ms.ToArray();
@@ -250,10 +250,9 @@ namespace Steam.Blob
             {
                 // Serialize the child nodes to get an accurate
                 // size for the node's "data"
-                byte[] chiDatas = Child.Serialize();
                 // Child data is serialized only to get its length, which costs a full
                 // serialization on each export.
-                datasize.Value = chiDatas.Length.ToString();
+                datasize.Value = Child.Serialize().Length.ToString();
             }
             else if (Data != null)
             {

@@ -107,8 +107,7 @@ namespace Steam.Registry
         /// <returns>A byte array</returns>
         public byte[] Save()
         {
-            Blob.Blob b = Serialize();
-            return b.Serialize();
+            return Serialize().Serialize();
         }
 
 		/// <summary>

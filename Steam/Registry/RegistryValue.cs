@@ -152,8 +152,7 @@ namespace Steam.Registry
 								ret.Add(new ValuePathHandler(key, value, handlerName));
 								break;
 							case "forceblob":
-								ValuePathHandler vph = new ValuePathHandler(key, value, BlobHandlerTypePath);
-								ret.Add(vph);
+								ret.Add(new ValuePathHandler(key, value, BlobHandlerTypePath));
 								break;
 						}
 					}
@@ -389,10 +388,10 @@ namespace Steam.Registry
 							switch (_BaseType)
 							{
 								case BaseRegistryValueType.String:
-									int flagByte = Array.IndexOf<byte>(child.Data, 0x00);
+									int nullIndex = Array.IndexOf<byte>(child.Data, 0x00);
 									// String data ends at the first NUL. Without a NUL, the whole
 									// buffer is used.
-									string str = System.Text.Encoding.ASCII.GetString(child.Data, 0, flagByte < 0 ? child.Data.Length : flagByte);
+									string str = System.Text.Encoding.ASCII.GetString(child.Data, 0, nullIndex < 0 ? child.Data.Length : nullIndex);
 									RawData = str;
 									break;
 								case BaseRegistryValueType.DWORD:

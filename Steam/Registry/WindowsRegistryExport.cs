@@ -50,22 +50,22 @@ namespace Steam.Registry
           break;
         case BaseRegistryValueType.Binary:
           sb.Append("hex:");
-          int temp = sb.Length;
+          int lineLength = sb.Length;
           byte[] data = (byte[])value.RawData;
           for (int i = 0; i < data.Length; ++i)
           {
             // Wraps the hex line once it reaches 78 columns, ending it with a backslash and
             // indenting the next line by two spaces. Each byte adds three columns, for two hex
             // digits and a comma.
-            if (temp >= 78)
+            if (lineLength >= 78)
             {
               sb.Append("\\");
               sb.AppendLine();
               sb.Append("  ");
-              temp = 2;
+              lineLength = 2;
             }
             sb.AppendFormat("{0:x2}{1}", data[i], i + 1 == data.Length ? null : ",");
-            temp += 3;
+            lineLength += 3;
           }
           break;
       }

@@ -18,7 +18,7 @@ namespace Steam.Registry.ValueHandlers
 			// give 2 elements.
 			UInt32[] ret = new UInt32[read.Length / 4];
 			for (int i = 0; i < ret.Length; ++i)
-				ret[i] = BitConverter.ToUInt32(read, (int)(i * 4));
+				ret[i] = BitConverter.ToUInt32(read, i * 4);
 			return ret;
 		}
 

@@ -38,10 +38,10 @@ namespace Steam.Registry.ValueHandlers
 		{
 			// The output is always exactly 8 bytes, so any extra bytes in the old data are
 			// dropped.
-			byte[] _new = new byte[8];
-			Array.Copy(BitConverter.GetBytes(data.Length), _new, 4);
-			Array.Copy(BitConverter.GetBytes(data.Checksum), 0, _new, 4, 4);
-			value.RawData = _new;
+			byte[] bytes = new byte[8];
+			Array.Copy(BitConverter.GetBytes(data.Length), bytes, 4);
+			Array.Copy(BitConverter.GetBytes(data.Checksum), 0, bytes, 4, 4);
+			value.RawData = bytes;
 		}
 	}
 }

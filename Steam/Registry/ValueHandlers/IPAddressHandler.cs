@@ -1,5 +1,5 @@
 using System;
-using np = System.Net;
+using System.Net;
 
 namespace Steam.Registry.ValueHandlers
 {
@@ -7,19 +7,19 @@ namespace Steam.Registry.ValueHandlers
 	/// Handler for a <see cref="System.Net.IPAddress"/>.
 	/// </summary>
 	[ValueHandler(BaseRegistryValueType.DWORD, "IP Address")]
-	public sealed class IPAddressHandler : BaseValueHandler<np.IPAddress>
+	public sealed class IPAddressHandler : BaseValueHandler<IPAddress>
 	{
 		public IPAddressHandler(RegistryValue value) : base(value, BaseRegistryValueType.DWORD) { }
 
-		public override np.IPAddress Read()
+		public override IPAddress Read()
 		{
 			// The UInt32 is passed as the IPAddress long, so its byte order on the machine decides
 			// the octet order. Save reverses this by reading the address bytes back with
 			// BitConverter.
-			return new np.IPAddress(((UInt32)value.RawData));
+			return new IPAddress((UInt32)value.RawData);
 		}
 
-		public override void Save(System.Net.IPAddress data)
+		public override void Save(IPAddress data)
 		{
 			byte[] bytes = data.GetAddressBytes();
 			// Only IPv4 addresses fit in a DWORD. A 16-byte IPv6 address throws.
