@@ -65,9 +65,7 @@ namespace Reg_ContentDescriptionRecord
 		{
 			// The hash covers the raw bytes as stored, so it does not depend on whether the record
 			// parses.
-			SHA1 sha = SHA1.Create();
-
-			return sha.ComputeHash((byte[])value.RawData);
+			return SHA1.Create().ComputeHash((byte[])value.RawData);
 		}
 	}
 }

@@ -357,7 +357,7 @@ namespace Reg_ContentDescriptionRecord
                     // stored amount appended only when it is nonzero (500 gives "n/a $5.00"). A
                     // zero amount concatenates null, which adds nothing, so the field is just
                     // "n/a".
-                    txtSubCost.Text = (isVisible ? (Convert.ToDecimal(sub.CostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat) : "n/a" + (sub.CostInCents != 0 ? (" " + (Convert.ToDecimal(sub.CostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat)) : null));
+                    txtSubCost.Text = (isVisible ? (Convert.ToDecimal(sub.CostInCents) / 100).ToString("c", m_Culture.NumberFormat) : "n/a" + (sub.CostInCents != 0 ? (" " + (Convert.ToDecimal(sub.CostInCents) / 100).ToString("c", m_Culture.NumberFormat)) : null));
                     if (requiresShipping)
                     {
                         // The shipping checkbox is in the ignore list, so its enabled state is
@@ -365,8 +365,8 @@ namespace Reg_ContentDescriptionRecord
                         // checked separately below.
                         EnableStuff(grpSubShipping.Controls, chkSubRequiresShippingAddress);
 
-                        txtSubDomesticCost.Text = (Convert.ToDecimal(sub.DomesticCostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat);
-                        txtSubInternationalCost.Text = (Convert.ToDecimal(sub.InternationalCostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat);
+                        txtSubDomesticCost.Text = (Convert.ToDecimal(sub.DomesticCostInCents) / 100).ToString("c", m_Culture.NumberFormat);
+                        txtSubInternationalCost.Text = (Convert.ToDecimal(sub.InternationalCostInCents) / 100).ToString("c", m_Culture.NumberFormat);
                     }
                     else
                     {
@@ -375,8 +375,8 @@ namespace Reg_ContentDescriptionRecord
                         // Without a shipping address the costs still appear after "n/a" when
                         // nonzero, so stored values are never hidden. A zero cost shows plain
                         // "n/a".
-                        txtSubDomesticCost.Text = "n/a" + (sub.DomesticCostInCents != 0 ? (" " + (Convert.ToDecimal(sub.DomesticCostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat)) : null);
-                        txtSubInternationalCost.Text = "n/a" + (sub.InternationalCostInCents != 0 ? (" " + (Convert.ToDecimal(sub.InternationalCostInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat)) : null);
+                        txtSubDomesticCost.Text = "n/a" + (sub.DomesticCostInCents != 0 ? (" " + (Convert.ToDecimal(sub.DomesticCostInCents) / 100).ToString("c", m_Culture.NumberFormat)) : null);
+                        txtSubInternationalCost.Text = "n/a" + (sub.InternationalCostInCents != 0 ? (" " + (Convert.ToDecimal(sub.InternationalCostInCents) / 100).ToString("c", m_Culture.NumberFormat)) : null);
                     }
                     chkSubRequiresShippingAddress.Checked = sub.RequiresShippingAddress;
 
@@ -432,7 +432,6 @@ namespace Reg_ContentDescriptionRecord
                             if (app == null) throw new Exception();
 
                             var isApp = app.FilesystemRecords.Length > 0;
-                            var isDepot = app.VersionRecords.Length > 0;
 
                             string item = string.Format("{0} - {1}{2}", appId, app.Name, (isApp ? " [APP]" : null));
                             lstSubAppIds.Items.Add(item);
@@ -443,9 +442,9 @@ namespace Reg_ContentDescriptionRecord
                         }
 
                     if (lstSubAppIds.Items.Count == 0)
-                        SetAllSubsciptionAppIdFieldsEnabled(false);
+                        SetAllSubscriptionAppIdFieldsEnabled(false);
                     else
-                        SetAllSubsciptionAppIdFieldsEnabled(true);
+                        SetAllSubscriptionAppIdFieldsEnabled(true);
                 }
                 catch
                 {
@@ -466,7 +465,7 @@ namespace Reg_ContentDescriptionRecord
                 {
                     SubDiscount disc = cmbSubDiscount.SelectedItem as SubDiscount;
                     txtSubDiscountName.Text = disc.Name;
-                    txtSubDiscountAmount.Text = (Convert.ToDecimal(disc.DiscountInCents) / (decimal)100).ToString("c", m_Culture.NumberFormat);
+                    txtSubDiscountAmount.Text = (Convert.ToDecimal(disc.DiscountInCents) / 100).ToString("c", m_Culture.NumberFormat);
 
                     cmbSubDiscountQualifier.Items.Clear();
                     foreach (SubDiscountQualifier q in disc.DiscountQualifiers)
@@ -725,7 +724,7 @@ namespace Reg_ContentDescriptionRecord
                 DisableStuff(grpSubDiscountQualifiers.Controls, lblSubDiscountQualifier, cmbSubDiscountQualifier);
             }
         }
-        private void SetAllSubsciptionAppIdFieldsEnabled(bool enabled)
+        private void SetAllSubscriptionAppIdFieldsEnabled(bool enabled)
         {
             if (enabled)
                 EnableStuff(grpSubAppIds.Controls);
